@@ -17,7 +17,7 @@ namespace TaskEx
                     // The directory is the text before the last backslash; a path without one
                     // makes LastIndexOf return -1 and Substring throw.
                     var path = args[0].Substring(0, args[0].LastIndexOf('\\'));
-                    System.IO.File.WriteAllText(args[0], TaskHelper.Generate(path));
+                    System.IO.File.WriteAllText(args[0], TaskGenerate.Generate(path));
                     Console.WriteLine("Success!");
 				}
 				catch (Exception e )

@@ -10,7 +10,7 @@ using System.Text;
 
 namespace TaskEx
 {
-    public static class TaskHelper
+    public static class Helper
     {
         public static string Generate(string directory)
         {
@@ -64,7 +64,7 @@ namespace TaskEx
             return result;
         }
 
-        private static Assembly CompileToAssembly(string file)
+        internal static Assembly CompileToAssembly(string file)
         {
             CSharpCodeProvider codeProvider = new CSharpCodeProvider();
             CompilerParameters parameters = new CompilerParameters();
@@ -160,7 +160,7 @@ namespace TaskEx
         /// <summary>
         /// Searches all subfolders recursively and matches file names exactly, case included.
         /// </summary>
-        private static List<string> SerachFile(string fileDirectory, string fileName)
+        internal static List<string> SerachFile(string fileDirectory, string fileName)
         {
             DirectoryInfo info = new DirectoryInfo(fileDirectory);
             FileSystemInfo[] infos = info.GetFileSystemInfos();

@@ -43,7 +43,7 @@ namespace TaskEx
         /// <summary>
         /// 需要生成的方法
         /// </summary>
-        public string MethodsString { get; private set; }
+        public string Methods { get; private set; }
 
         /// <summary>
         /// 生成异步调用方法
@@ -114,11 +114,11 @@ namespace TaskEx
                 throw new MyException("找不到Client类!");
             }
 
-            // Namespace, ClientName and MethodsString must be set before MergeClass reads them
+            // Namespace, ClientName and Methods must be set before MergeClass reads them
             // from this instance.
             this.Namespace = clientType.Namespace;
             this.ClientName = clientType.Name;
-            this.MethodsString = GenerateMethods();
+            this.Methods = GenerateMethods();
             return Templete.MergeClass(this);
         }
 
