@@ -14,7 +14,7 @@ namespace TaskEx
     {
         public static string Generate(string directory)
         {
-            var list = SerachFile(directory, "Reference.cs");
+            var list = SearchFile(directory, "Reference.cs");
 
             var sb = new StringBuilder();
             foreach (var file in list)
@@ -25,7 +25,7 @@ namespace TaskEx
 
             // Each file's generated class is joined by a blank line, then wrapped once by the file
             // template.
-            return Templete.MergeFile(sb.ToString());
+            return Template.MergeFile(sb.ToString());
         }
 
         private static string GenerateOne(string file)
@@ -53,13 +53,13 @@ namespace TaskEx
                 MethodInfo endMethod = methods.FirstOrDefault(m => m.Name == endMethodName);
                 if (endMethod == null) throw new Exception(string.Format("找不到:{0}", endMethodName));
 
-                methodsString.Append(Templete.MergeMethod(GetMethodData(beginMethod, endMethod)));
+                methodsString.Append(Template.MergeMethod(GetMethodData(beginMethod, endMethod)));
                 methodsString.AppendLine();
             }
 
             classData.Methods = methodsString.ToString();
 
-            string result = Templete.MergeClass(classData);
+            string result = Template.MergeClass(classData);
 
             return result;
         }
@@ -160,7 +160,7 @@ namespace TaskEx
         /// <summary>
         /// Searches all subfolders recursively and matches file names exactly, case included.
         /// </summary>
-        internal static List<string> SerachFile(string fileDirectory, string fileName)
+        internal static List<string> SearchFile(string fileDirectory, string fileName)
         {
             DirectoryInfo info = new DirectoryInfo(fileDirectory);
             FileSystemInfo[] infos = info.GetFileSystemInfos();
@@ -171,7 +171,7 @@ namespace TaskEx
                     if (f.Name == fileName)
                         files.Add(f.FullName);
                 if (f is DirectoryInfo)
-                    files.AddRange(SerachFile(f.FullName, fileName));
+                    files.AddRange(SearchFile(f.FullName, fileName));
             }
             return files;
         }

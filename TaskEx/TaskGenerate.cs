@@ -52,7 +52,7 @@ namespace TaskEx
         /// <returns></returns>
         public static string Generate(string directory)
         {
-            var files = Helper.SerachFile(directory, "Reference.cs");
+            var files = Helper.SearchFile(directory, "Reference.cs");
 
             // An empty search result throws, so the merged output always holds at least one
             // wrapper block.
@@ -67,7 +67,7 @@ namespace TaskEx
                 sb.Append(GenerateOne(file));
                 sb.AppendLine();
             }
-            return Templete.MergeFile(sb.ToString());
+            return Template.MergeFile(sb.ToString());
         }
 
         /// <summary>
@@ -119,7 +119,7 @@ namespace TaskEx
             this.Namespace = clientType.Namespace;
             this.ClientName = clientType.Name;
             this.Methods = GenerateMethods();
-            return Templete.MergeClass(this);
+            return Template.MergeClass(this);
         }
 
         private string GenerateMethods()
@@ -139,7 +139,7 @@ namespace TaskEx
                     throw new MyException(string.Format("找不到:{0}方法!", endMethodName));
                 }
 
-                sb.Append(Templete.MergeMethod(GetMethodData(beginMethod, endMethod)));
+                sb.Append(Template.MergeMethod(GetMethodData(beginMethod, endMethod)));
                 sb.AppendLine();
             }
 

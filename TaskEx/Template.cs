@@ -7,7 +7,7 @@ namespace TaskEx
     /// Text templates whose {placeholder} tokens are swapped in by plain string replacement, so any
     /// literal placeholder text inside supplied values is also left for later replacements.
     /// </summary>
-    public static class Templete
+    public static class Template
     {
         public const string FileTemplate = @"
 
@@ -21,7 +21,7 @@ using System.Collections.ObjectModel;
 
 ";
 
-        public const string ClassTemplete = @"
+        public const string ClassTemplate = @"
 
 namespace {namespace}
 {
@@ -39,7 +39,7 @@ namespace {namespace}
         /// {paramsNames} needs a leading comma when parameters exist, since it follows endMethod
         /// directly.
         /// </summary>
-        public const string MethodTemplete = @"
+        public const string MethodTemplate = @"
 
         public Task{returnType} {methodName}({paramsTypeAndNames})
         {
@@ -58,7 +58,7 @@ namespace {namespace}
         /// </summary>
         public static string MergeClass(dynamic data)
         {
-            return ClassTemplete.Trim()
+            return ClassTemplate.Trim()
                 .Replace("{namespace}", data.Namespace)
                 .Replace("{clientName}", data.ClientName)
                 .Replace("{methods}", data.Methods);
@@ -66,7 +66,7 @@ namespace {namespace}
 
         public static string MergeMethod(dynamic data)
         {
-        return MethodTemplete.Trim()    
+        return MethodTemplate.Trim()    
             .Replace("{returnType}", data.ReturnType)
             .Replace("{methodName}", data.MethodName)
             .Replace("{paramsTypeAndNames}", data.ParamsTypeAndNames)
