@@ -59,9 +59,7 @@ namespace TaskEx
 
             classData.Methods = methodsString.ToString();
 
-            string result = Template.MergeClass(classData);
-
-            return result;
+            return Template.MergeClass(classData);
         }
 
         internal static Assembly CompileToAssembly(string file)

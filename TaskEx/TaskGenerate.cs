@@ -77,8 +77,7 @@ namespace TaskEx
         /// <returns></returns>
         public static string GenerateOne(string file)
         {
-            TaskGenerate T = new TaskGenerate(file);
-            return T.Generate();
+            return new TaskGenerate(file).Generate();
         }
 
         /// <summary>
@@ -148,20 +147,20 @@ namespace TaskEx
 
         private dynamic GetMethodData(MethodInfo beginMethod, MethodInfo endMethod)
         {
-            dynamic temp_obj = new System.Dynamic.ExpandoObject();
+            dynamic result = new System.Dynamic.ExpandoObject();
             string methodName = beginMethod.Name.Substring(5);
             // callback and asyncState are supplied by the wrapper, so only the caller's own
             // arguments are kept.
-            var resule_parameters = beginMethod.GetParameters().Where(p => p.Name != "callback" && p.Name != "asyncState");
+            var otherParams = beginMethod.GetParameters().Where(p => p.Name != "callback" && p.Name != "asyncState");
 
             // Defaults are empty strings, so a void End method or a call without arguments still
             // fills every template slot.
-            temp_obj.ReturnType = string.Empty;
-            temp_obj.ParamsNames = string.Empty;
-            temp_obj.ParamsTypeAndNames = string.Empty;
-            temp_obj.MethodName = methodName + "TaskAsync";
-            temp_obj.BeginMethod = beginMethod.Name;
-            temp_obj.EndMethod = endMethod.Name;
+            result.ReturnType = string.Empty;
+            result.ParamsNames = string.Empty;
+            result.ParamsTypeAndNames = string.Empty;
+            result.MethodName = methodName + "TaskAsync";
+            result.BeginMethod = beginMethod.Name;
+            result.EndMethod = endMethod.Name;
 
             // 返回类型处理
             if (endMethod.ReturnType.Name != "Void")
@@ -169,13 +168,13 @@ namespace TaskEx
                 string returnTypeName = endMethod.ReturnType.IsGenericType ? GetGenericTypeString(endMethod.ReturnType) : endMethod.ReturnType.Name;
                 // Wrapped in angle brackets to follow a generic Task, e.g. an End method returning
                 // Int32 gives "<Int32>".
-                temp_obj.ReturnType = string.Format("<{0}>", returnTypeName);
+                result.ReturnType = string.Format("<{0}>", returnTypeName);
             }
 
             // 参数处理
-            if (resule_parameters.Any())
+            if (otherParams.Any())
             {
-                temp_obj.ParamsTypeAndNames = string.Join(",", resule_parameters.Select(
+                result.ParamsTypeAndNames = string.Join(",", otherParams.Select(
                     p =>
                     {
                         string typeName = p.ParameterType.IsGenericType ? GetGenericTypeString(p.ParameterType) : p.ParameterType.Name;
@@ -183,10 +182,10 @@ namespace TaskEx
                     }));
                 // The leading comma places these names ahead of the callback and state arguments
                 // in the Begin call, e.g. "id,name" becomes ",id,name".
-                temp_obj.ParamsNames = "," + string.Join(",", resule_parameters.Select(p => { return p.Name; }));
+                result.ParamsNames = "," + string.Join(",", otherParams.Select(p => { return p.Name; }));
             }
 
-            return temp_obj;
+            return result;
         }
 
         // 如失去对`的支持，可以通过截取`字符来获取类型名
